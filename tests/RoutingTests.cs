@@ -9,11 +9,11 @@ namespace MenuRazor.Tests
     {
         private class FakeRequest : HttpRequestBase
         {
-            public string Path;
+            public string RelativePath;
 
             public override string AppRelativeCurrentExecutionFilePath
             {
-                get { return Path; }
+                get { return RelativePath; }
             }
 
             public override string PathInfo
@@ -36,7 +36,7 @@ namespace MenuRazor.Tests
         {
             RouteCollection routes = new RouteCollection();
             MvcApplication.RegisterRoutes(routes);
-            return routes.GetRouteData(new FakeContext() { FakeRequest = new FakeRequest() { Path = path } });
+            return routes.GetRouteData(new FakeContext() { FakeRequest = new FakeRequest() { RelativePath = path } });
         }
 
         [Fact]
