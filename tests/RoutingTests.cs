@@ -24,11 +24,11 @@ namespace MenuRazor.Tests
 
         private class FakeContext : HttpContextBase
         {
-            public HttpRequestBase FakeRequest;
+            public HttpRequestBase CurrentRequest;
 
             public override HttpRequestBase Request
             {
-                get { return FakeRequest; }
+                get { return CurrentRequest; }
             }
         }
 
@@ -36,7 +36,7 @@ namespace MenuRazor.Tests
         {
             RouteCollection routes = new RouteCollection();
             MvcApplication.RegisterRoutes(routes);
-            return routes.GetRouteData(new FakeContext() { FakeRequest = new FakeRequest() { RelativePath = path } });
+            return routes.GetRouteData(new FakeContext() { CurrentRequest = new FakeRequest() { RelativePath = path } });
         }
 
         [Fact]
