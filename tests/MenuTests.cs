@@ -10,7 +10,7 @@ namespace MenuRazor.Tests
         [Fact]
         public void SerializingAnItemCarriesItsChildren()
         {
-            MenuItem item = new MenuItem() { Text = "Item 1", Children = new Menu() { new MenuItem() { Text = "Item 1.1" } } };
+            MenuItem item = new MenuItem() { Children = new Menu() { new MenuItem() { Text = "Item 1.1" } } };
             BinaryFormatter formatter = new BinaryFormatter();
             MemoryStream stream = new MemoryStream();
             formatter.Serialize(stream, item);

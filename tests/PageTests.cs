@@ -9,7 +9,7 @@ using Xunit;
 namespace MenuRazor.Tests
 {
     /// <summary>
-    /// Starts the site as the README's start command does, fastcgi-mono-server4 behind nginx, and stops it after.
+    /// Runs ./serve, the README's start, for the page tests.
     /// </summary>
     public class Site : IDisposable
     {

@@ -1,11 +1,15 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
+using MenuRazor.Controllers;
 using Xunit;
 
 namespace MenuRazor.Tests
 {
-    public class RoutingTests
+    public class ApplicationTests
     {
         private class FakeRequest : HttpRequestBase
         {
@@ -30,6 +34,16 @@ namespace MenuRazor.Tests
             {
                 get { return CurrentRequest; }
             }
+
+            public override HttpResponseBase Response
+            {
+                get { return new HttpResponseWrapper(new HttpResponse(TextWriter.Null)); }
+            }
+
+            public override bool IsCustomErrorEnabled
+            {
+                get { return true; }
+            }
         }
 
         private static RouteData Route(string path)
@@ -52,6 +66,17 @@ namespace MenuRazor.Tests
         public void AxdRequestIsStoppedBeforeAnyController()
         {
             Assert.IsType<StopRoutingHandler>(Route("~/WebResource.axd").RouteHandler);
+        }
+
+        [Fact]
+        public void UnhandledErrorRendersTheSharedErrorView()
+        {
+            GlobalFilterCollection filters = new GlobalFilterCollection();
+            MvcApplication.RegisterGlobalFilters(filters);
+            ControllerContext controller = new ControllerContext(new FakeContext(), Route("~/"), new HomeController());
+            ExceptionContext context = new ExceptionContext(controller, new Exception());
+            ((IExceptionFilter)filters.Single().Instance).OnException(context);
+            Assert.Equal("Error", ((ViewResult)context.Result).ViewName);
         }
     }
 }
